@@ -250,7 +250,7 @@ public class Encounter : MonoBehaviour
 	/// <summary>
 	/// Turns the area's win count into battles left and sets canbattle. Caps are 10 for Beach, 15
 	/// for Workshop, Candy and Camp, and 20 for Street, Cave, Tree, Future and Test. The count is
-	/// clamped to the cap, so battlesremaining never goes negative; for example 17 wins in Cave is
+	/// clamped to the cap, so battlesremaining never goes negative; for example 27 wins in Cave is
 	/// stored as 20 and 0 remain. For an empty or unknown area no case matches and battlesremaining
 	/// keeps its previous value.
 	/// </summary>
@@ -599,7 +599,7 @@ public class Encounter : MonoBehaviour
 				theMain.SetUpBattle ("Christmas Future");
 				break;
 			case 5:
-				theMain.SetUpBattle ("Nyarthalotep");
+				theMain.SetUpBattle ("Nyarlathotep");
 				break;
 			case 6:
 				theMain.SetUpBattle ("Krampus");
@@ -1222,15 +1222,15 @@ public class Encounter : MonoBehaviour
 			if (ismarkactive == true)
 			{
 				thetimer += Time.deltaTime;
-				// The window check runs before the Confirm check. In a frame where both hold,
-				// StartBattle runs first.
+				// Once the window has run out the fight starts, and Confirm in that frame no
+				// longer dodges.
 				if (thetimer >= dodgewindow)
 				{
 					StartBattle ();
 				}
 				// A dodge lengthens the streak. SetUpTrigger then rolls a shorter trigger value,
 				// so encounters come sooner after each dodge.
-				if (theMain.currentinput == "Confirm")
+				else if (theMain.currentinput == "Confirm")
 				{
 					recentdodgesuccess++;
 					SetUpTrigger ();

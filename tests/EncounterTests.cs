@@ -225,4 +225,29 @@ public class EncounterTests
 		FieldScene.Frame();
 		Assert.Equal(0, TheEncounter.bonusxp);
 	}
+
+	[Fact]
+	public void TheTestAreasGroupFiveGetsNyarlathotep()
+	{
+		FieldScene.Load("Beach1");
+		TheEncounter.whicharea = "Test";
+		TheEncounter.battlesremaining = 5;
+		TheEncounter.ForceBattle();
+		FieldScene.Frame();
+
+		Assert.Equal(11980, Part<MyCharacter>("Enemy1").HP);
+	}
+
+	[Fact]
+	public void ReturnAfterTheWindowRanOutDoesNotDodge()
+	{
+		FieldScene.Load("Beach1");
+		TheEncounter.ForceBattle();
+		FieldScene.Frame("return");
+
+		Assert.Equal(new[] { "Sea Gull", "Beach Golem", "Sea Gull" }, Enemies());
+		Assert.Equal(0, TheEncounter.recentdodgesuccess);
+		Assert.False(TheEncounter.isactive);
+		Assert.False(Part<Renderer>("Encounter").enabled);
+	}
 }
