@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -8,12 +7,9 @@ using UnityEngine;
 /// </summary>
 public static class FieldScene
 {
-	private static List<GameObject> objects = new List<GameObject>();
-
 	public static void Load(string scenename)
 	{
 		GameObject.UnloadScene ();
-		objects.Clear ();
 		// No key is held as the scene loads.
 		Input.SetKeys ();
 		Make ("GameControl", typeof(GameController), typeof(EnemyData));
@@ -28,7 +24,7 @@ public static class FieldScene
 		{
 			Make ("Enemy" + i, typeof(MyCharacter), typeof(CharSprite));
 		}
-		foreach (GameObject theobject in objects)
+		foreach (GameObject theobject in GameObject.scene)
 		{
 			theobject.SendMessage ("Start");
 		}
@@ -43,7 +39,7 @@ public static class FieldScene
 	public static void Frame(params string[] keys)
 	{
 		Input.SetKeys (keys);
-		foreach (GameObject theobject in objects)
+		foreach (GameObject theobject in GameObject.scene)
 		{
 			theobject.SendMessage ("Update");
 		}
@@ -56,7 +52,6 @@ public static class FieldScene
 		{
 			theobject.AddComponent (thepart);
 		}
-		objects.Add (theobject);
 		return theobject;
 	}
 }

@@ -9,7 +9,8 @@ namespace UnityEngine
 {
 	public class GameObject
 	{
-		private static List<GameObject> scene = new List<GameObject>();
+		// The current scene's objects, in the order they were made; the host runs their Start and Update.
+		public static readonly List<GameObject> scene = new List<GameObject>();
 		private List<Component> components = new List<Component>();
 		public string name;
 
