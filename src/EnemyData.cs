@@ -1183,12 +1183,17 @@ public class EnemyData : MonoBehaviour
 		for(int i = 0; i < 10; i++)
 		{
 			
-			// Only the first 10 slots are cleared, and only name, power, priority and chance.
-			// Condition columns are cleared only when an ability call writes them.
+			// All 10 slots are cleared, condition columns included, so no slot keeps a condition
+			// of the previous enemy.
 			theCharacter.AbilityName[i] = string.Empty;
 			theCharacter.AbilityPower[i] = 0;
 			theCharacter.AbilityPriority[i] = 0;
 			theCharacter.AbilityChance[i] = 0;
+			for(int c = 0; c < 4; c++)
+			{
+				theCharacter.AbilityCondition[i, c] = string.Empty;
+				theCharacter.AbilityConditionValue[i, c] = 0;
+			}
 			
 		}
 		

@@ -30,10 +30,14 @@ public class EnemyDataTests
 	}
 
 	[Fact]
-	public void AnUnknownEnemyGetsTheFallbackAndNothingOfThePreviousOne()
+	public void AnEnemyKeepsNothingOfThePreviousOneAndAnUnknownOneGetsTheFallback()
 	{
 		FieldScene.Load("Beach1");
+		Part<EnemyData>("GameControl").InitializeEnemy("Hot Brew", "Enemy1");
 		Part<EnemyData>("GameControl").InitializeEnemy("Jack Frost", "Enemy1");
+		// Hot Brew's second ability is "Solo",1; Jack Frost's has no condition.
+		Assert.Equal(string.Empty, Part<MyCharacter>("Enemy1").AbilityCondition[1, 0]);
+		Assert.Equal(0, Part<MyCharacter>("Enemy1").AbilityConditionValue[1, 0]);
 		Part<EnemyData>("GameControl").InitializeEnemy("Nobody", "Enemy1");
 		MyCharacter nobody = Part<MyCharacter>("Enemy1");
 
