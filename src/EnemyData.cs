@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Enemy setup component: InitializeEnemy fills a MyCharacter and its CharSprite with one enemy's
@@ -12,8 +11,6 @@ public class EnemyData : MonoBehaviour
 	private GameController theMain;
 	public MyCharacter theCharacter;
 	public CharSprite theSprite;
-	private static Dictionary<string,int> cs;
-	private static Dictionary<string,int> ct;
 
 	public EnemyData ()
 	{//start EnemyData
