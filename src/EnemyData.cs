@@ -1166,7 +1166,6 @@ public class EnemyData : MonoBehaviour
 		theCharacter.ResetVisibleWeakness();
 		
 		// stats
-		string enemyname = string.Empty;
 		// These are the fallback stats for a name that matches no case: 1 HP and speed 10.
 		int movehp = 1;
 		int theeva = 10;
@@ -1197,10 +1196,9 @@ public class EnemyData : MonoBehaviour
 
 		
 		// this enemy
-		enemyname = whichenemy;
 		// The display name is the lookup key exactly as given, including a trailing "?", which
 		// marks a separate stat set.
-		theCharacter.myname = enemyname;
+		theCharacter.myname = whichenemy;
 		switch (whichenemy)
 		{//start switch
 			
