@@ -563,9 +563,8 @@ public class Encounter : MonoBehaviour
 		theMark.MakeInvisible();
 		theMusic.startbattlesong = string.Empty;
 		bonusxp = 0;
-		int theamountofbattles = 0;
+		int theamountofbattles = battlesremaining;
 		recentdodgesuccess = 0;
-		theamountofbattles = battlesremaining;
 		// The clamp to 3 through 20 only decides the Test group. Every real area overwrites
 		// theamountofbattles below.
 		if (theamountofbattles < 3)
